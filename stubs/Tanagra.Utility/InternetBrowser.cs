@@ -1,4 +1,4 @@
-// Stand-in for the maker's browser helper: hands the url to the desktop, which opens it in the browser.
+// Stand-in for the maker's browser helper: hands the url to the desktop's opener (xdg-open), which starts the browser.
 using System.Diagnostics;
 
 namespace Tanagra.Utility
@@ -7,7 +7,7 @@ namespace Tanagra.Utility
 	{
 		public static void LaunchBrowser(string url)
 		{
-			Process.Start(url);
+			Process.Start("xdg-open", url);
 		}
 	}
 }
