@@ -64,10 +64,11 @@ namespace ElneRel
 						}
 						else
 						{
+							string tempPath = string.Empty;
 							try
 							{
 								// not in local memnu, so download it in Temp file, because download will return 0 bytes, when Program Files directory is using. This issue is fixed with Win7 secure mechanism
-								string tempPath = Path.GetTempFileName();
+								tempPath = Path.GetTempFileName();
 
 								// get it
 								WebClient wc = new WebClient();
@@ -93,6 +94,12 @@ namespace ElneRel
 							catch (Exception ex)
 							{
 								DBG.ERROR(ex.Message);
+
+								// a failed download or copy leaves no garbage in Temp directory either
+								if (File.Exists(tempPath))
+								{
+									File.Delete(tempPath);
+								}
 							}
 						}
 					}
