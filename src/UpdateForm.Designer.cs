@@ -42,7 +42,7 @@ namespace ElneRel
 			this.mYesButton.BackgroundImage = null;
 			this.mYesButton.Name = "mYesButton";
 			this.mYesButton.UseVisualStyleBackColor = true;
-			this.mYesButton.Click += new System.EventHandler(this.button1_Click);
+			this.mYesButton.Click += new System.EventHandler(this.mYesButton_Click);
 			// 
 			// mLaterButton
 			// 
@@ -52,7 +52,7 @@ namespace ElneRel
 			this.mLaterButton.BackgroundImage = null;
 			this.mLaterButton.Name = "mLaterButton";
 			this.mLaterButton.UseVisualStyleBackColor = true;
-			this.mLaterButton.Click += new System.EventHandler(this.button2_Click);
+			this.mLaterButton.Click += new System.EventHandler(this.mLaterButton_Click);
 			// 
 			// mUpdateDescLabel
 			// 

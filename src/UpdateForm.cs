@@ -45,7 +45,7 @@ namespace ElneRel
 			this.mUpdateDescLabel.Text = string.Format(this.mUpdateDescLabel.Text, this.mProductName);
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void mYesButton_Click(object sender, System.EventArgs e)
 		{
 			if (!this.mDirectDownload)
 			{
@@ -78,7 +78,7 @@ namespace ElneRel
 
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void mLaterButton_Click(object sender, System.EventArgs e)
 		{
 			DBG.INFO("The latest update couldn't be installed, because user click \"Remind me later\" button.");
 			this.Close();
