@@ -17,10 +17,10 @@ namespace ElneRel
 		static void Main()
 		{
 			DBG.INFO("ElneRel::Main - checking for updates");
-			UpdateManager em = new UpdateManager();
-			if (em.HasUpdates())
+			UpdateManager updateManager = new UpdateManager();
+			if (updateManager.HasUpdates())
 			{
-				if (em.UpdateVersion.DirectDownload == bool.TrueString)
+				if (updateManager.UpdateVersion.DirectDownload == bool.TrueString)
 				{
 					// server with major update, check if we have it already
 					try
@@ -49,9 +49,9 @@ namespace ElneRel
 						}
 
 						// are we in local menu? 
-						int lastIndex = em.UpdateVersion.URL.LastIndexOf("/");
-						string fileName = em.UpdateVersion.URL.Substring(lastIndex + 1,
-							em.UpdateVersion.URL.Length - lastIndex - 1);
+						int lastIndex = updateManager.UpdateVersion.URL.LastIndexOf("/");
+						string fileName = updateManager.UpdateVersion.URL.Substring(lastIndex + 1,
+							updateManager.UpdateVersion.URL.Length - lastIndex - 1);
 						string updatePath = Path.Combine(sTempPath, fileName);
 
 						DBG.INFO("ElneRel::main - Checking if " + updatePath + " exists");
@@ -73,8 +73,8 @@ namespace ElneRel
 								// get it
 								WebClient wc = new WebClient();
 
-								DBG.INFO("ElneRel::main - download path :  " + em.UpdateVersion.URL + " to : " + tempPath);
-								wc.DownloadFile(em.UpdateVersion.URL, tempPath);
+								DBG.INFO("ElneRel::main - download path :  " + updateManager.UpdateVersion.URL + " to : " + tempPath);
+								wc.DownloadFile(updateManager.UpdateVersion.URL, tempPath);
 
 								// move file from temp to Local menu
 								File.Copy(tempPath, updatePath, true);	
@@ -110,7 +110,7 @@ namespace ElneRel
 				}
 				else
 				{
-					UpdateForm ui = new UpdateForm(false, em.UpdateVersion.URL);
+					UpdateForm ui = new UpdateForm(false, updateManager.UpdateVersion.URL);
 					ui.ShowDialog();
 				}
 			}
