@@ -17,8 +17,7 @@ namespace ElneRel
 			try
 			{
 				logDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-				string temp = ConfigurationManager.AppSettings["LogDir"];
-				logDir += temp;
+				logDir += ConfigurationManager.AppSettings["LogDir"];
 			}
 			catch { }
 
@@ -37,8 +36,7 @@ namespace ElneRel
 			try
 			{
 				subDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-				string temp = ConfigurationManager.AppSettings["SubDir"];
-				subDir += temp;
+				subDir += ConfigurationManager.AppSettings["SubDir"];
 			}
 			catch { }
 
