@@ -66,7 +66,7 @@ namespace ElneRel
 					Thread.Sleep(3000);
 
 					//start an update process 
-					Process.Start(ElneRel.Program.UpdatePath);
+					Process.Start(Program.UpdatePath);
 
 					this.Close();
 				}

@@ -47,7 +47,7 @@ namespace ElneRel
 				XmlDocument xdoc = new XmlDocument();
 				xdoc.Load(xtr);
 				XmlNode node = xdoc.SelectSingleNode("//updateDate");
-				result = node.InnerText.ToString();
+				result = node.InnerText;
 				xtr.Close();
 			}
 			catch (Exception ex)
